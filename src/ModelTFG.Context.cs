@@ -9,6 +9,12 @@ namespace TFG
     /// </summary>
     public class testsEntities : ObjectContext
     {
+        static testsEntities()
+        {
+            // Mono's System.Data.Entity lacks its schema resources; EntityFramework.dll holds them under the same names.
+            System.AppDomain.CurrentDomain.ResourceResolve += (sender, args) => typeof(System.Data.Entity.DbContext).Assembly;
+        }
+
         /// <summary>
         /// Reads the connection string named testsEntities from the application configuration file.
         /// </summary>

@@ -1,3 +1,9 @@
+using System.Data.Objects.DataClasses;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("testsModel", "configuration_ibfk_1", "test", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(TFG.test), "configuration", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(TFG.configuration), true)]
+[assembly: EdmRelationshipAttribute("testsModel", "test_ibfk_1", "testtype", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(TFG.testtype), "test", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(TFG.test), true)]
+
 namespace TFG
 {
     using System;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -241,10 +242,10 @@ namespace TFG
                 // on First().
                 if (filePath.Count() != 0)
                 {
-                    // The stored value is a file name only; the full path is the fixed folder plus
-                    // that name.
-                    e.Value = Image.FromFile(@"C:\TFG\OriginalImages\" + filePath.First().Original);
-                    dg_test["ImageResult", e.RowIndex].Value = Image.FromFile(@"C:\TFG\ResultImages\" + filePath.First().Result);
+                    // The stored value is a file name only; the full path is the folder named by the
+                    // OriginalImages or ResultImages setting plus that name.
+                    e.Value = Image.FromFile(ConfigurationManager.AppSettings["OriginalImages"] + filePath.First().Original);
+                    dg_test["ImageResult", e.RowIndex].Value = Image.FromFile(ConfigurationManager.AppSettings["ResultImages"] + filePath.First().Result);
                 }
             }
         }
@@ -265,9 +266,19 @@ namespace TFG
 
         private void btn_buscar_Click(object sender, EventArgs e)
         {
-            // Filters only on correctness. An unchecked box lists the tests that are not correct,
-            // not all tests.
-            var test = _context.testview.Where(co => co.IsCorrect == cb_ok.Checked);
+            // Filters on the test type, on correctness (an unchecked box lists the tests that are
+            // not correct, not all tests), on the dates from the "De:" day through the "A:" day, and
+            // on each setting pair whose name is not the empty entry.
+            var desde = dp_de.Value.Date;
+            var hasta = dp_a.Value.Date.AddDays(1);
+            var test = _context.testview.Where(co => co.IsCorrect == cb_ok.Checked && co.Type == cb_tpe.Text
+                                                     && co.Date >= desde && co.Date < hasta);
+            var pares = new[] { cb_config1, cb_config2, cb_config3, cb_config4 }
+                .Zip(new[] { cb_result1, cb_result2, cb_result3, cb_result4 }, (n, v) => new { Nombre = n.Text, Valor = v.Text });
+            foreach (var par in pares.Where(p => p.Nombre != ""))
+            {
+                test = test.Where(co => _context.configurations.Any(c => c.TestID == co.TestID && c.Name == par.Nombre && c.Value == par.Valor));
+            }
 
             dg_test.DataSource = test;
         }
