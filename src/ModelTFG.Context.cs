@@ -11,7 +11,7 @@ namespace TFG
     {
         static testsEntities()
         {
-            // Mono's System.Data.Entity lacks its schema resources; EntityFramework.dll holds them under the same names.
+            // Mono's System.Data.Entity lacks its schema resources; EntityFramework.dll has them.
             System.AppDomain.CurrentDomain.ResourceResolve += (sender, args) => typeof(System.Data.Entity.DbContext).Assembly;
         }
 
