@@ -289,6 +289,10 @@ namespace TFG
             {
                 components.Dispose();
             }
+            if (disposing && _context != null)
+            {
+                _context.Dispose();
+            }
             base.Dispose(disposing);
         }
 
