@@ -11,7 +11,7 @@ using Xunit;
 namespace TFG.Tests
 {
     /// <summary>
-    /// Runs each job on the MariaDB database that App.config names; every test first replaces its
+    /// Drives the form on the MariaDB database that App.config names; every test first replaces its
     /// rows with the runs below, labelled by their comments.
     /// </summary>
     public class TestViewerTests : IDisposable
